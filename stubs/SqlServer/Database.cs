@@ -95,7 +95,12 @@ namespace SqlServerStandIn
 						{
 							throw new SqlError(8145, "@" + argument.Groups[1].Value + " is not a parameter for procedure " + exec.Groups[2].Value + ".");
 						}
-						arguments[argument.Groups[1].Value] = parameters[argument.Groups[2].Value];
+						object value;
+						if (!parameters.TryGetValue(argument.Groups[2].Value, out value))
+						{
+							throw new SqlError(137, "Must declare the scalar variable \"@" + argument.Groups[2].Value + "\".");
+						}
+						arguments[argument.Groups[1].Value] = value;
 					}
 					outcomes.AddRange(this.Execute(connection, procedure.Body, arguments));
 					if (exec.Groups[1].Success)
