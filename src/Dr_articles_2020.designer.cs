@@ -451,4 +451,3 @@ namespace VeltaNex {
 		}
 	}
 }
-#pragma warning restore 1591
